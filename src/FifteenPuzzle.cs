@@ -3,6 +3,11 @@ using System.Web.UI;
 using System.Collections.Generic;
 using System.ComponentModel;
 
+[assembly: WebResource("Controls.Resources.FifteenPuzzle.js", "text/javascript")]
+[assembly: WebResource("Controls.Resources.Helper.js", "text/javascript")]
+[assembly: WebResource("Controls.Resources.Silverlight.js", "text/javascript")]
+[assembly: WebResource("Controls.Resources.FifteenPuzzle.xaml", "text/xml")]
+
 namespace Controls
 {
     /// <summary>
